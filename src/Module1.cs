@@ -5,11 +5,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
+using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using System.Security.Permissions;
 using System.Security;
+using System.Threading;
 using System.Windows.Forms;
 
 public class setprofile : IDisposable
@@ -551,5 +553,82 @@ public class LogChartYMax : setprofile
     public LogChartYMax()
     {
         return;
+    }
+}
+
+/// <summary>
+/// ターミナルとの接続状態 (アンマネージド)
+/// </summary>
+public struct socketsys
+{
+    /// <summary>DCPの状態 (0:DCP起動中)</summary>
+    public int __dcp_state;
+
+    /// <summary>送信要求 (1:要求あり)</summary>
+    public int sendreq;
+
+    /// <summary>接続中のソケット (GCHandle)、未接続は0</summary>
+    public IntPtr sock;
+}
+
+public static class Module1
+{
+    public static unsafe void* malloc(uint size)
+    {
+        return (void*)Marshal.AllocHGlobal((int)size);
+    }
+
+    public static unsafe void free(void* p)
+    {
+        if (p != null)
+        {
+            Marshal.FreeHGlobal((IntPtr)p);
+        }
+    }
+
+    public static unsafe void memset(void* p, int c, uint size)
+    {
+        for (uint i = 0; i < size; i++)
+        {
+            ((byte*)p)[i] = (byte)c;
+        }
+    }
+
+    public static void Sleep(uint ms)
+    {
+        Thread.Sleep((int)ms);
+    }
+
+    /// <summary>
+    /// 送受信の準備 (送信要求を立てる)
+    /// </summary>
+    public static unsafe void acq(socketsys* comm)
+    {
+        comm->sendreq = 1;
+    }
+
+    /// <summary>
+    /// 送信要求があれば要求を下ろして1を返す
+    /// </summary>
+    public static unsafe int acj(socketsys* comm)
+    {
+        if (comm->sendreq == 0)
+        {
+            return 0;
+        }
+        comm->sendreq = 0;
+        return 1;
+    }
+
+    /// <summary>
+    /// ターミナルの応答が届いていれば1を返す
+    /// </summary>
+    public static unsafe int ach(socketsys* comm)
+    {
+        if (comm->sock == IntPtr.Zero)
+        {
+            return 0;
+        }
+        return ((Socket)GCHandle.FromIntPtr(comm->sock).Target).Available > 0 ? 1 : 0;
     }
 }

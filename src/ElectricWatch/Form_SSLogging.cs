@@ -61,6 +61,10 @@ namespace ElectricWatch
             base.Dispose(disposing);
         }
 
+        private void Form_SSLogging_Load(object sender, EventArgs e)
+        {
+        }
+
         private void InitializeComponent()
         {
             this.label1 = new Label();

@@ -224,6 +224,10 @@ namespace ElectricWatch
             PerformLayout();
         }
 
+        private void Form_SSSag_Load(object sender, EventArgs e)
+        {
+        }
+
         private void BT_Ref_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog folderBrowserDialog = null;

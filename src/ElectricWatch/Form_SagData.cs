@@ -3,11 +3,14 @@ using System.Collections;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 namespace ElectricWatch
 {
-    public partial class Form_SagData : Form
+    public unsafe partial class Form_SagData : Form
     {
         public int chartmakeflg;
         public int Wait_Inv_ThFunc_flg;
@@ -630,7 +633,7 @@ namespace ElectricWatch
                         int flg = ((SteiBox)((ArrayList)p.wld[i])[j]).flg;
                         if (flg != 0)
                         {
-                            ListViewItem.ListViewSubItem listViewSubItem = listViewItem.SubItems[3 - j];
+                            ListViewItem.ListViewSubItem listViewSubItem = listViewItem.SubItems[j + 1];
                             int num = (int)((SteiBox)((ArrayList)p.wld[i])[j]).bp[0].p;
                             int num2 = num;
                             listViewSubItem.Text = num2.ToString("D");
@@ -675,6 +678,7 @@ namespace ElectricWatch
         {
             this.components = new Container();
             ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(Form_SagData));
+            ChartArea chartArea = new ChartArea();
             Legend legend = new Legend();
             string[] rowA = new string[4];
             rowA[0] = "監視レベルA";
@@ -764,6 +768,8 @@ namespace ElectricWatch
             this.sagchart.BackSecondaryColor = Color.White;
             this.sagchart.BorderlineColor = Color.Black;
             this.sagchart.BorderlineDashStyle = ChartDashStyle.Solid;
+            chartArea.Name = "ChartArea1";
+            this.sagchart.ChartAreas.Add(chartArea);
             legend.Name = "Legend1";
             this.sagchart.Legends.Add(legend);
             this.sagchart.Location = new Point(280, 85);
@@ -1051,6 +1057,122 @@ namespace ElectricWatch
 
         private void Form_SagData_Shown(object sender, EventArgs e)
         {
+        }
+
+        private void Form_SagData_Load(object sender, EventArgs e)
+        {
+            Form1 form = (Form1)base.Owner;
+            Form_SSSag fSag = form.Form_StateSettingIns.FSag;
+            string[] souden = new string[] { "-----", "単相3線", "単相2線", "三相3線", "三相4線" };
+            this.LB_soudentype.Text = souden[form.SoudenType];
+            this.LB_SagHistNum.Text = fSag.CB_SagHistNum.Text;
+            this.TB_CsvSavePathDisp.Text = fSag.TB_FilePath.Text;
+            this.CancelButton = this.button1;
+        }
+
+        private void BT_EwSagReadStart_Click(object sender, EventArgs e)
+        {
+            Form1 form = (Form1)base.Owner;
+            this.FuncDestructor();
+            form.read_prame_stei = new ParamStei();
+            form.read_prame_stei.SetParamInit();
+            //瞬停取得履歴数 (最新のみ:1 ～ 最新+1-4回前:5)
+            form.read_prame_stei.histnum = form.Form_StateSettingIns.FSag.CB_SagHistNum.SelectedIndex + 1;
+            this.BT_EwSagReadStart.Enabled = false;
+            this.BT_EwSagSave.Enabled = false;
+            form.SetThreadFlg(form.th_sagdata_flg, 1);
+            form.th_sagdata = new Thread(this.ThFunc_SagData);
+            form.th_sagdata.IsBackground = true;
+            form.th_sagdata.Start();
+        }
+
+        /// <summary>
+        /// 読み出した履歴・相ごとに瞬停データの折れ線を描く (瞬停設定の表示方法により％またはＶ)
+        /// </summary>
+        public void FuncMakeChart_Main(ParmeChart p)
+        {
+            Form1 form = (Form1)base.Owner;
+            bool volt = form.Form_StateSettingIns.FSag.RB_DISPTYPE_V.Checked;
+            this.sagchart.Series.Clear();
+            for (int i = 0; i < p.histnum; i++)
+            {
+                for (int j = 0; j < 3; j++)
+                {
+                    SteiBox steiBox = (SteiBox)((ArrayList)((ArrayList)p.cd[i])[j])[0];
+                    if (steiBox.flg != 0)
+                    {
+                        Series series = new Series(this.FuncSagName(i, j));
+                        series.ChartType = SeriesChartType.Line;
+                        for (int k = 0; k < 101; k++)
+                        {
+                            double v = steiBox.bp[k].p;
+                            series.Points.AddXY(k, volt ? v * form.SagTeikaku / 100.0 : v);
+                        }
+                        this.sagchart.Series.Add(series);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 履歴と相の名前 (例: 1回前 B相)
+        /// </summary>
+        private string FuncSagName(int hist, int phase)
+        {
+            string[] histname = new string[] { "最新", "1回前", "2回前", "3回前", "4回前" };
+            return histname[hist] + " " + "ABC"[phase] + "相";
+        }
+
+        /// <summary>
+        /// 読み出した瞬停データと瞬停レベル検出回数を瞬停設定の保存先へCSVで保存する
+        /// </summary>
+        public void FuncSAGToCSV()
+        {
+            Form1 form = (Form1)base.Owner;
+            ParamStei ps = form.read_prame_stei;
+            string dir = form.Form_StateSettingIns.FSag.TB_FilePath.Text;
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine("送電タイプ," + this.LB_soudentype.Text + ",瞬停検知定格電圧," + form.SagTeikaku);
+            sb.Append("瞬停データ");
+            for (int k = 0; k < 101; k++)
+            {
+                sb.Append("," + k);
+            }
+            sb.AppendLine();
+            for (int i = 0; i < ps.histnum; i++)
+            {
+                for (int j = 0; j < 3; j++)
+                {
+                    SteiBox steiBox = (SteiBox)((ArrayList)((ArrayList)ps.d[i])[j])[0];
+                    if (steiBox.flg != 0)
+                    {
+                        sb.Append(this.FuncSagName(i, j));
+                        for (int k = 0; k < 101; k++)
+                        {
+                            sb.Append("," + steiBox.bp[k].p);
+                        }
+                        sb.AppendLine();
+                    }
+                }
+            }
+            sb.AppendLine("瞬停レベル,相線タイプA,相線タイプB,相線タイプC");
+            for (int i = 0; i < 5; i++)
+            {
+                sb.Append(this.LV_WL.Items[i].Text);
+                for (int j = 0; j < 3; j++)
+                {
+                    sb.Append("," + ((SteiBox)((ArrayList)ps.wl[i])[j]).bp[0].p);
+                }
+                sb.AppendLine();
+            }
+            //保存先にフォルダがない場合は作成する
+            if (dir != "")
+            {
+                Directory.CreateDirectory(dir);
+            }
+            string path = Path.GetFullPath(Path.Combine(dir, "SAG_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv"));
+            File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
+            this.TB_CsvSavePathDisp.Text = path;
         }
 
         public void button1_Click(object sender, EventArgs e)

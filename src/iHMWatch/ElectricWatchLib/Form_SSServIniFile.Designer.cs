@@ -99,6 +99,10 @@ namespace ElectricWatch
 			this.PerformLayout();
 		}
 
+		private void Form_SSServIniFile_Load(object sender, System.EventArgs e)
+		{
+		}
+
 		private void BT_Ref_Click(object sender, System.EventArgs e)
 		{
 			FolderBrowserDialog folderBrowserDialog = null;

@@ -1,0 +1,271 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using ElectricWatch.Stubs;
+using Xunit;
+
+namespace ElectricWatch.Tests
+{
+    public class ElectricWatchTests
+    {
+        [Fact]
+        public void SettingsDialogShowsEachPageAndClosesWithOk()
+        {
+            using (Ui ui = new Ui())
+            {
+                Form1 f = ui.Open();
+                Ui.Modal<Form_StateSetting>(f, "BT_Setting", dlg =>
+                {
+                    Assert.Same(f.Form_StateSettingIns, dlg);
+                    TreeView tree = Ui.Find<TreeView>(dlg, "SS_TB");
+                    Form[] pages = { dlg.FBase, dlg.FConnect, dlg.FSChange, dlg.FSag, dlg.FLogging, dlg.FServIniFile };
+                    for (int i = 5; i >= 0; i--)
+                    {
+                        tree.SelectedNode = tree.Nodes[i];
+                        Assert.Equal(new[] { pages[i] }, pages.Where(p => p.Visible));
+                    }
+                    //基本設定: パスと参照はログデータ出力可に従う
+                    Button reference = Ui.Find<Button>(dlg.FBase, "BT_Ref");
+                    Assert.False(dlg.FBase.TB_FilePath.Enabled || reference.Enabled);
+                    dlg.FBase.CB_LOGFLG.CheckState = CheckState.Checked;
+                    Assert.True(dlg.FBase.TB_FilePath.Enabled && reference.Enabled);
+                    //設定値変更: どのグループも開く
+                    tree.SelectedNode = tree.Nodes[2];
+                    TreeView tv = Ui.Find<TreeView>(dlg.FSChange, "TV_ParamChange");
+                    foreach (TreeNode group in tv.Nodes)
+                    {
+                        group.Expand();
+                        Ui.Wait(() => false, 100);
+                        Assert.True(group.IsExpanded);
+                    }
+                    Assert.Equal(new[] { 7, 46, 74, 19 }, tv.Nodes.Cast<TreeNode>().Select(n => n.Nodes.Count));
+                    dlg.Ok.PerformClick();
+                    Assert.False(dlg.Visible);
+                });
+            }
+        }
+
+        [Fact]
+        public void SagReadShowsLampsCountsAndChartAndSavesCsv()
+        {
+            using (Ui ui = new Ui())
+            {
+                Form1 f = ui.Connect(ui.Terminal().Port);
+                Form_SSSag fSag = f.Form_StateSettingIns.FSag;
+                fSag.CB_SagHistNum.SelectedIndex = 1;
+                fSag.TB_FilePath.Text = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "SAG");
+                Ui.Modal<Form_SagData>(f, "BT_SagData", sag =>
+                {
+                    Assert.Equal("単相3線", Ui.Find<Label>(sag, "LB_soudentype").Text);
+                    Assert.Equal("最新＋1回前", Ui.Find<Label>(sag, "LB_SagHistNum").Text);
+                    Ui.Click(sag, "BT_EwSagReadStart");
+                    Assert.True(Ui.Wait(() => Ui.Find<Button>(sag, "BT_EwSagSave").Enabled));
+                    //瞬停ステータス 0x1B: A相・B相のマイナーとメジャーがオン
+                    Assert.Equal(new[] { 1, 1, 0, 1, 1, 0 }, new[] { "MN_SAG_00", "MN_SAG_01", "MN_SAG_02", "MJ_SAG_00", "MJ_SAG_01", "MJ_SAG_02" }
+                        .Select(n => Ui.Find<Label>(sag, "LB_STEI_" + n).ImageIndex));
+                    ListView lv = Ui.Find<ListView>(sag, "LV_WL");
+                    Assert.Equal(new[] { "監視レベルA", "2", "1", "0" }, lv.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+                    Assert.Equal("1", lv.Items[1].SubItems[1].Text);
+                    Chart chart = Ui.Find<Chart>(sag, "sagchart");
+                    Assert.Equal(new[] { "最新 A相", "最新 B相", "1回前 A相", "1回前 B相" }, chart.Series.Select(s => s.Name));
+                    Assert.Equal(101, chart.Series[0].Points.Count);
+                    Assert.Equal(55, chart.Series[0].Points[30].YValues[0]);
+                    //Ｖ表記: 定格電圧200Vに対する値
+                    fSag.RB_DISPTYPE_V.Checked = true;
+                    sag.FuncMakeChart();
+                    Assert.Equal(new[] { 110.0, 140, 160, 170 }, chart.Series.Select(s => s.Points[30].YValues[0]));
+
+                    Ui.Click(sag, "BT_EwSagSave");
+                    string path = Ui.Find<TextBox>(sag, "TB_CsvSavePathDisp").Text;
+                    Assert.Equal(Path.GetFullPath(fSag.TB_FilePath.Text), Path.GetDirectoryName(path));
+                    string[] csv = File.ReadAllLines(path);
+                    Assert.Contains("最新 A相," + string.Join(",", Enumerable.Range(0, 101).Select(k => k >= 20 && k < 60 ? 55 : 100)), csv);
+                    Assert.Contains("1回前 B相," + string.Join(",", Enumerable.Range(0, 101).Select(k => k >= 20 && k < 60 ? 85 : 100)), csv);
+                    Assert.Contains("監視レベルA,2,1,0", csv);
+                    Ui.Click(sag, "button1");
+                    Assert.False(sag.Visible);
+                });
+            }
+        }
+
+        [Fact]
+        public void SagReadWithStatusZeroSaysNoDataAndStopEndsARead()
+        {
+            using (Ui ui = new Ui())
+            {
+                Form1 f = ui.Connect(ui.Terminal("12545 0", "12546 4", "12547 100").Port);
+                Ui.Modal<Form_SagData>(f, "BT_SagData", sag =>
+                {
+                    Assert.Equal("三相4線", Ui.Find<Label>(sag, "LB_soudentype").Text);
+                    Ui.Click(sag, "BT_EwSagReadStart");
+                    Assert.True(Ui.Wait(() => ui.Messages.Count > 0));
+                    Assert.StartsWith("SAGデータがありません", ui.Messages[0]);
+                    Assert.True(Ui.Wait(() => Ui.Find<Button>(sag, "BT_EwSagReadStart").Enabled));
+                    Assert.False(Ui.Find<Button>(sag, "BT_EwSagSave").Enabled);
+                });
+
+                //読み出し中の停止
+                f = ui.Connect(ui.Terminal().Port);
+                Ui.Modal<Form_SagData>(f, "BT_SagData", sag =>
+                {
+                    Ui.Click(sag, "BT_EwSagReadStart");
+                    Ui.Wait(() => false, 500);
+                    Assert.True(f.th_sagdata.IsAlive);
+                    Ui.Click(sag, "BT_EwSagReadStop");
+                    Assert.False(f.th_sagdata.IsAlive);
+                    Assert.Null(f.read_prame_stei);
+                    Assert.True(Ui.Find<Button>(sag, "BT_EwSagReadStart").Enabled);
+                });
+            }
+        }
+
+        [Fact]
+        public unsafe void CrcMismatchIsReportedOnlyWithCrcOn()
+        {
+            using (Ui ui = new Ui())
+            {
+                Form1 bad = ui.Connect(ui.Broken(1));
+                Form1 good = ui.Connect(ui.Terminal().Port);
+                foreach (Form1 f in new[] { bad, good })
+                {
+                    Assert.Equal(1, f.SoudenType);
+                    foreach (bool on in new[] { false, true })
+                    {
+                        f.Form_StateSettingIns.FBase.CB_CRCFLG.Checked = on;
+                        int flg = 1;
+                        Assert.Equal(0, f.CRC_SendCmd_Start(&flg));
+                        Assert.Equal(0, f.FuncCmdCommection(Form1.CMD_SOUDENTYPE, 254, &flg));
+                        int err = (on && f == bad) ? 1 : 0;
+                        Assert.Equal(err, f.CRC_SendCmd_End(&flg));
+                        Assert.Equal(1 - err, f.CRC_GetResult());
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public unsafe void ConnectReportsStoppedAndSilentTerminal()
+        {
+            using (Ui ui = new Ui())
+            {
+                Terminal t = ui.Terminal();
+                int port = t.Port;
+                t.Stop();
+                Form1 f = ui.Connect(port);
+                Assert.Equal(new[] { "ターミナルに接続できません" }, ui.Messages);
+                Assert.True(Ui.Find<Button>(f, "BT_Connect").Enabled);
+
+                f = ui.Connect(ui.Broken(-1));
+                Assert.Equal("ターミナルから応答がありません", ui.Messages[1]);
+                Assert.True(Ui.Find<Button>(f, "BT_Connect").Enabled);
+                Assert.False(Ui.Find<Button>(f, "BT_Disconnect").Enabled);
+                Assert.Equal(IntPtr.Zero, f.ew.comm->sock);
+            }
+        }
+    
+        [Fact]
+        public void SettingChangeSendsPickedSettingAndRereadsPhaseWireType()
+        {
+            using (Ui ui = new Ui())
+            {
+                Form1 f = ui.Connect(ui.Terminal().Port);
+                Ui.Modal<Form_StateSetting>(f, "BT_Setting", dlg =>
+                {
+                    Ui.Find<TreeView>(dlg, "SS_TB").SelectedNode = Ui.Find<TreeView>(dlg, "SS_TB").Nodes[2];
+                    TreeView tv = Ui.Find<TreeView>(dlg.FSChange, "TV_ParamChange");
+                    tv.SelectedNode = tv.Nodes[2].Nodes[2];
+                    Assert.Equal("その他の設定変更 相線設定を単相2線に変更", Ui.Find<TextBox>(dlg.FSChange, "TB_ParamChange").Text);
+                    Ui.Click(dlg.FSChange, "BT_SC");
+                    Button ch = Ui.Find<Button>(dlg.FSChange, "ch");
+                    Assert.Equal("設定変更中", f.Label_SCUI.Text);
+                    Assert.True(ch.Enabled && !dlg.Ok.Enabled && !dlg.Cancle.Enabled);
+                    Assert.True(Ui.Wait(() => !ch.Enabled));
+                    Assert.Equal("", f.Label_SCUI.Text);
+                    Assert.True(dlg.Ok.Enabled && dlg.Cancle.Enabled && Ui.Find<Button>(dlg.FSChange, "BT_SC").Enabled);
+                });
+                Assert.Equal(2, f.SoudenType);
+                Ui.Modal<Form_SagData>(f, "BT_SagData", sag => Assert.Equal("単相2線", Ui.Find<Label>(sag, "LB_soudentype").Text));
+            }
+        }
+
+        [Fact]
+        public void SettingChangeEndsOnCancelAndWhenNotConnected()
+        {
+            using (Ui ui = new Ui())
+            {
+                //設定に答えないターミナルへの送信はキャンセルで、未接続での送信はタイムアウトで終わる
+                Form1 silent = ui.Connect(ui.Broken(1));
+                foreach (Form1 f in new[] { silent, ui.Open() })
+                {
+                    Ui.Modal<Form_StateSetting>(f, "BT_Setting", dlg =>
+                    {
+                        Ui.Find<TreeView>(dlg, "SS_TB").SelectedNode = Ui.Find<TreeView>(dlg, "SS_TB").Nodes[2];
+                        TreeView tv = Ui.Find<TreeView>(dlg.FSChange, "TV_ParamChange");
+                        tv.SelectedNode = tv.Nodes[0].Nodes[0];
+                        Stopwatch sw = Stopwatch.StartNew();
+                        Ui.Click(dlg.FSChange, "BT_SC");
+                        Button ch = Ui.Find<Button>(dlg.FSChange, "ch");
+                        if (f == silent)
+                        {
+                            Ui.Wait(() => false, 300);
+                            ch.PerformClick();
+                        }
+                        Assert.True(Ui.Wait(() => !ch.Enabled));
+                        Assert.Equal(f != silent, sw.ElapsedMilliseconds > Form1.TIMEOUT);
+                        Assert.True(dlg.Ok.Enabled);
+                        Assert.Equal("", f.Label_SCUI.Text);
+                    });
+                }
+            }
+        }
+
+        [Fact]
+        public void ConnectRenamesMonitorFileAndDisconnectOrCloseRenamesItBack()
+        {
+            using (Ui ui = new Ui())
+            {
+                string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+                string htdocs = Path.Combine(root, "www", "htdocs");
+                Directory.CreateDirectory(htdocs);
+                File.WriteAllText(Path.Combine(htdocs, "S000_mon.cfg"), "mon");
+                Process ftpd = ui.Ftp(root);
+                int port = ui.Terminal().Port;
+                Form1 f = ui.Open();
+                f.Form_StateSettingIns.FBase.CB_RENAMEFLG.Checked = true;
+                f.Form_StateSettingIns.FConnect.TB_PORT.Text = port.ToString();
+                TextBox status = Ui.Find<TextBox>(f, "TB_Status");
+                foreach (string end in new[] { "BT_Disconnect", "Close" })
+                {
+                    Ui.Click(f, "BT_Connect");
+                    Assert.Equal(new[] { "_S000_mon.cfg" }, Directory.GetFiles(htdocs).Select(Path.GetFileName));
+                    Assert.Equal("正常終了 リネーム中", status.Text);
+                    if (end == "Close")
+                    {
+                        f.Close();
+                    }
+                    else
+                    {
+                        Ui.Click(f, end);
+                        Assert.Equal("正常終了 リネーム前に変換済み", status.Text);
+                    }
+                    Assert.Equal(new[] { "S000_mon.cfg" }, Directory.GetFiles(htdocs).Select(Path.GetFileName));
+                }
+
+                //FTPサーバーがない
+                ftpd.Kill();
+                ftpd.WaitForExit();
+                f = ui.Open();
+                f.Form_StateSettingIns.FBase.CB_RENAMEFLG.Checked = true;
+                f.Form_StateSettingIns.FConnect.TB_PORT.Text = port.ToString();
+                Ui.Click(f, "BT_Connect");
+                status = Ui.Find<TextBox>(f, "TB_Status");
+                Assert.Equal("FTP失敗", status.Text);
+                Assert.Equal(Color.Red, status.BackColor);
+            }
+        }
+    }
+}
