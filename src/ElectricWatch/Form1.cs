@@ -266,12 +266,9 @@ namespace ElectricWatch
             form.Dispose();
         }
 
-        private unsafe void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (this.ew.comm->sock != IntPtr.Zero)
-            {
-                this.FuncDisconnect();
-            }
+            this.FuncDisconnect();
         }
 
         /// <summary>
