@@ -69,6 +69,9 @@ namespace ElectricWatch
 
         private int crcerr;
 
+        /// <summary>最後に送った要求のコマンド番号</summary>
+        private int sendcmd;
+
         private Button BT_Connect;
 
         private Button BT_Disconnect;
@@ -370,6 +373,7 @@ namespace ElectricWatch
         public void ConnectSendWrite(ushort cmd, int mode)
         {
             Socket sock = this.GetSocket();
+            this.sendcmd = cmd;
             if (sock != null)
             {
                 sock.Send(new byte[] { 0x02, (byte)mode, (byte)(cmd >> 8), (byte)cmd });
@@ -377,7 +381,7 @@ namespace ElectricWatch
         }
 
         /// <summary>
-        /// ターミナルの応答を受け取り、cmdtの示す先へ値を格納する
+        /// ターミナルの応答を受け取り、送った要求への応答ならcmdtの示す先へ値を格納する
         /// (1:送受信中のやり取りを破棄 12:瞬停ステータス 13:瞬停データ 16:瞬停レベル検出回数 その他:設定値)
         /// </summary>
         public unsafe void ConnectSendRead(int cmdt)
@@ -399,6 +403,11 @@ namespace ElectricWatch
             {
                 k = sock.Receive(buf, n, buf.Length - n, SocketFlags.None);
                 n += k;
+            }
+            //送った要求への応答でなければ読み捨てる (停止した読み出しの応答が残っていた)
+            if (((buf[2] << 8) | buf[3]) != this.sendcmd)
+            {
+                return;
             }
             if (this.FuncCRC16(buf, 8) != ((buf[8] << 8) | buf[9]))
             {

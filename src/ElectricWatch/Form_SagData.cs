@@ -1068,6 +1068,16 @@ namespace ElectricWatch
             this.LB_SagHistNum.Text = fSag.CB_SagHistNum.Text;
             this.TB_CsvSavePathDisp.Text = fSag.TB_FilePath.Text;
             this.CancelButton = this.button1;
+            //ランプの相の名前 (ThFunc_GetSagDataが読み出す相: A相は常に、B相は単相2線・三相3線以外、C相は三相3線・三相4線)
+            this.LB_STEI_MN_SAG_00_TXT.Text = this.LB_STEI_MJ_SAG_00_TXT.Text = "A相";
+            if (form.SoudenType != 2 && form.SoudenType != 3)
+            {
+                this.LB_STEI_MN_SAG_01_TXT.Text = this.LB_STEI_MJ_SAG_01_TXT.Text = "B相";
+            }
+            if (form.SoudenType == 3 || form.SoudenType == 4)
+            {
+                this.LB_STEI_MN_SAG_02_TXT.Text = this.LB_STEI_MJ_SAG_02_TXT.Text = "C相";
+            }
         }
 
         private void BT_EwSagReadStart_Click(object sender, EventArgs e)
@@ -1080,6 +1090,13 @@ namespace ElectricWatch
             form.read_prame_stei.histnum = form.Form_StateSettingIns.FSag.CB_SagHistNum.SelectedIndex + 1;
             this.BT_EwSagReadStart.Enabled = false;
             this.BT_EwSagSave.Enabled = false;
+            //瞬停ステータスのランプを消す
+            this.LB_STEI_MN_SAG_00.ImageIndex = 0;
+            this.LB_STEI_MN_SAG_01.ImageIndex = 0;
+            this.LB_STEI_MN_SAG_02.ImageIndex = 0;
+            this.LB_STEI_MJ_SAG_00.ImageIndex = 0;
+            this.LB_STEI_MJ_SAG_01.ImageIndex = 0;
+            this.LB_STEI_MJ_SAG_02.ImageIndex = 0;
             form.SetThreadFlg(form.th_sagdata_flg, 1);
             form.th_sagdata = new Thread(this.ThFunc_SagData);
             form.th_sagdata.IsBackground = true;

@@ -3,6 +3,9 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using ElectricWatch.Stubs;
@@ -12,6 +15,14 @@ namespace ElectricWatch.Tests
 {
     public class ElectricWatchTests
     {
+        /// <summary>瞬停ステータスのランプ (マイナーSAG、メジャーSAGの順にA相・B相・C相)</summary>
+        private static readonly string[] Names = { "MN_SAG_00", "MN_SAG_01", "MN_SAG_02", "MJ_SAG_00", "MJ_SAG_01", "MJ_SAG_02" };
+
+        private static int[] Lamps(Form_SagData sag)
+        {
+            return Names.Select(n => Ui.Find<Label>(sag, "LB_STEI_" + n).ImageIndex).ToArray();
+        }
+
         [Fact]
         public void SettingsDialogShowsEachPageAndClosesWithOk()
         {
@@ -62,11 +73,12 @@ namespace ElectricWatch.Tests
                 {
                     Assert.Equal("単相3線", Ui.Find<Label>(sag, "LB_soudentype").Text);
                     Assert.Equal("最新＋1回前", Ui.Find<Label>(sag, "LB_SagHistNum").Text);
+                    //ランプの相の名前: 単相3線はA相・B相
+                    Assert.Equal(new[] { "A相", "B相", "--", "A相", "B相", "--" }, Names.Select(n => Ui.Find<Label>(sag, "LB_STEI_" + n + "_TXT").Text));
                     Ui.Click(sag, "BT_EwSagReadStart");
                     Assert.True(Ui.Wait(() => Ui.Find<Button>(sag, "BT_EwSagSave").Enabled));
                     //瞬停ステータス 0x1B: A相・B相のマイナーとメジャーがオン
-                    Assert.Equal(new[] { 1, 1, 0, 1, 1, 0 }, new[] { "MN_SAG_00", "MN_SAG_01", "MN_SAG_02", "MJ_SAG_00", "MJ_SAG_01", "MJ_SAG_02" }
-                        .Select(n => Ui.Find<Label>(sag, "LB_STEI_" + n).ImageIndex));
+                    Assert.Equal(new[] { 1, 1, 0, 1, 1, 0 }, Lamps(sag));
                     ListView lv = Ui.Find<ListView>(sag, "LV_WL");
                     Assert.Equal(new[] { "監視レベルA", "2", "1", "0" }, lv.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
                     Assert.Equal("1", lv.Items[1].SubItems[1].Text);
@@ -93,7 +105,7 @@ namespace ElectricWatch.Tests
         }
 
         [Fact]
-        public void SagReadWithStatusZeroSaysNoDataAndStopEndsARead()
+        public unsafe void SagReadWithStatusZeroSaysNoDataAndStopEndsARead()
         {
             using (Ui ui = new Ui())
             {
@@ -115,10 +127,20 @@ namespace ElectricWatch.Tests
                     Ui.Click(sag, "BT_EwSagReadStart");
                     Ui.Wait(() => false, 500);
                     Assert.True(f.th_sagdata.IsAlive);
+                    //応答が届いてから読まれるまでの間に停止する (停止した読み出しの応答が残る)
+                    Socket sock = (Socket)GCHandle.FromIntPtr(f.ew.comm->sock).Target;
+                    SpinWait.SpinUntil(() => sock.Available > 0, 5000);
                     Ui.Click(sag, "BT_EwSagReadStop");
                     Assert.False(f.th_sagdata.IsAlive);
                     Assert.Null(f.read_prame_stei);
                     Assert.True(Ui.Find<Button>(sag, "BT_EwSagReadStart").Enabled);
+
+                    //同じ画面でもう一度読み出す: ランプは消えた状態から始まり、残った応答は読み捨てられる
+                    Ui.Click(sag, "BT_EwSagReadStart");
+                    Assert.All(Lamps(sag), i => Assert.Equal(0, i));
+                    Assert.True(Ui.Wait(() => Ui.Find<Button>(sag, "BT_EwSagSave").Enabled));
+                    Assert.Equal(new[] { 1, 1, 0, 1, 1, 0 }, Lamps(sag));
+                    Assert.Equal(new[] { "監視レベルA", "2", "1", "0" }, Ui.Find<ListView>(sag, "LV_WL").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
                 });
             }
         }
