@@ -199,6 +199,7 @@ namespace ElectricWatch
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "Form1";
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "ElectricWatch";
             this.FormClosing += this.Form1_FormClosing;
             this.ResumeLayout(false);
@@ -217,7 +218,7 @@ namespace ElectricWatch
             {
                 sock.Connect(fc.TB_IPADDRESS.Text, int.Parse(fc.TB_PORT.Text));
             }
-            catch (SocketException)
+            catch (Exception ex) when (ex is SocketException || ex is FormatException)
             {
                 sock.Close();
                 MessageBox.Show("ターミナルに接続できません");

@@ -180,9 +180,13 @@ namespace ElectricWatch.Tests
                 Form1 f = ui.Connect(port);
                 Assert.Equal(new[] { "ターミナルに接続できません" }, ui.Messages);
                 Assert.True(Ui.Find<Button>(f, "BT_Connect").Enabled);
+                //ポート番号が空
+                f.Form_StateSettingIns.FConnect.TB_PORT.Text = "";
+                Ui.Click(f, "BT_Connect");
+                Assert.Equal(new[] { "ターミナルに接続できません", "ターミナルに接続できません" }, ui.Messages);
 
                 f = ui.Connect(ui.Broken(-1));
-                Assert.Equal("ターミナルから応答がありません", ui.Messages[1]);
+                Assert.Equal("ターミナルから応答がありません", ui.Messages[2]);
                 Assert.True(Ui.Find<Button>(f, "BT_Connect").Enabled);
                 Assert.False(Ui.Find<Button>(f, "BT_Disconnect").Enabled);
                 Assert.Equal(IntPtr.Zero, f.ew.comm->sock);
