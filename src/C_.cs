@@ -141,8 +141,21 @@ namespace ElectricWatch
                         errmsg = "FTP失敗";
                         res = ((System.Net.FtpWebResponse)(err.Response));
                     }
+                    else
+                    {
+                        errmsg = "FTP失敗";
+                    }
                 }
                 tbcolorindex = 1;
+            }
+            //応答と接続を閉じる
+            if (response != null)
+            {
+                response.Close();
+            }
+            if (res != null)
+            {
+                res.Close();
             }
             ReturnValue = ret;
             return ReturnValue; // Exit point #1

@@ -30,6 +30,7 @@ public class setprofile : IDisposable
     unsafe void afs()
     {
         Module1.free((void*)fpath);
+        fpath = null;
     }
 
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
@@ -78,6 +79,7 @@ public class EleWatch : setprofile
     unsafe void aft()
     {
         Module1.free((void*)LV_Param_P);
+        LV_Param_P = null;
     }
 
     public void ApplicationClose()
@@ -411,10 +413,33 @@ public class ParamStei : setprofile
         return;
     }
 
+    /// <summary>
+    /// 瞬停データの箱と中のデータの領域を解放する
+    /// </summary>
+    private static void SetParamDeleteBox(SteiBox box)
+    {
+        foreach (SteiData data in box.bp)
+        {
+            data.Dispose();
+        }
+        box.Dispose();
+    }
+
     public void SetParamDelete()
     {
         if (d != null)
         {
+            //ArrayListはIDisposableではないため、中の瞬停データを解放する
+            foreach (ArrayList hist in d)
+            {
+                foreach (ArrayList phase in hist)
+                {
+                    foreach (SteiBox box in phase)
+                    {
+                        SetParamDeleteBox(box);
+                    }
+                }
+            }
             IDisposable disposable = d as IDisposable;
             if (disposable != null)
             {
@@ -424,6 +449,13 @@ public class ParamStei : setprofile
         }
         if (wl != null)
         {
+            foreach (ArrayList level in wl)
+            {
+                foreach (SteiBox box in level)
+                {
+                    SetParamDeleteBox(box);
+                }
+            }
             IDisposable disposable1 = wl as IDisposable;
             if (disposable1 != null)
             {

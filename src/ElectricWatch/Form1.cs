@@ -276,10 +276,16 @@ namespace ElectricWatch
         }
 
         /// <summary>
-        /// 切断：リネームしたファイルを元に戻し、ソケットを閉じる
+        /// 切断：設定値変更の送信を止め、リネームしたファイルを元に戻し、ソケットを閉じる
         /// </summary>
         private unsafe void FuncDisconnect()
         {
+            //送信スレッドが止まってからソケットを閉じる (閉じる時はスレッドの使う領域の解放より前)
+            this.SetThreadFlg(this.th_onetarns_flg, 0);
+            if (this.ChkThreadState(this.th_onetrans, 8) == 0)
+            {
+                this.th_onetrans.Join();
+            }
             if (this.ftp != null && this.ftp.FtpPrj_GetFlg(*this.ftp.renameflg) == 1)
             {
                 this.ftp.FtpPrj_SetFileRename(this.ftp.fnameaf, this.ftp.fnamebe, 1);
@@ -375,9 +381,13 @@ namespace ElectricWatch
         {
             Socket sock = this.GetSocket();
             this.sendcmd = cmd;
-            if (sock != null)
+            try
             {
-                sock.Send(new byte[] { 0x02, (byte)mode, (byte)(cmd >> 8), (byte)cmd });
+                sock?.Send(new byte[] { 0x02, (byte)mode, (byte)(cmd >> 8), (byte)cmd });
+            }
+            catch (SocketException)
+            {
+                //ターミナルが切断した: 応答は来ず、タイムアウトになる
             }
         }
 
@@ -400,13 +410,20 @@ namespace ElectricWatch
             }
             int n = 0;
             int k = 1;
-            while (n < buf.Length && k > 0)
+            try
             {
-                k = sock.Receive(buf, n, buf.Length - n, SocketFlags.None);
-                n += k;
+                while (n < buf.Length && k > 0)
+                {
+                    k = sock.Receive(buf, n, buf.Length - n, SocketFlags.None);
+                    n += k;
+                }
             }
-            //送った要求への応答でなければ読み捨てる (停止した読み出しの応答が残っていた)
-            if (((buf[2] << 8) | buf[3]) != this.sendcmd)
+            catch (SocketException)
+            {
+                //ターミナルが切断した
+            }
+            //途中で切れた応答、送った要求への応答でないものは読み捨てる (停止した読み出しの応答が残っていた)
+            if (n < buf.Length || ((buf[2] << 8) | buf[3]) != this.sendcmd)
             {
                 return;
             }

@@ -239,6 +239,7 @@ namespace ElectricWatch
             {
                 TB_FilePath.Text = folderBrowserDialog.SelectedPath;
             }
+            folderBrowserDialog.Dispose();
         }
 
         protected override void Dispose(bool flag)

@@ -24,6 +24,8 @@ namespace ElectricWatch
 
         public delegate void FocusDelegate_InvThSetWLList(ParamWlList p);
 
+        public delegate void FocusDelegate_InvThSetLamp(Label p);
+
         private Button button1;
 
         private Button BT_EwSagReadStart;
@@ -152,6 +154,8 @@ namespace ElectricWatch
             int flg = form.CRC_SendCmd_Start(form.th_sagdata_flg);
             if (flg != 0)
             {
+                form.SetThreadFlg(form.th_sagdata_flg, 0);
+                this.Inv_ThFunc_GetSagData(99);
                 return;
             }
             this.Inv_ThFunc_GetSagData(10);
@@ -176,13 +180,13 @@ namespace ElectricWatch
                 form.read_prame_stei.chartmakenum++;
                 if (((int)form.read_prame_stei.state.p & 1) != 0)
                 {
-                    this.LB_STEI_MN_SAG_00.ImageIndex = 1;
+                    this.Inv_ThFunc_SetLamp(this.LB_STEI_MN_SAG_00);
                 }
                 flgA = 1;
                 form.read_prame_stei.chartmakenum++;
                 if (((int)form.read_prame_stei.state.p & 8) != 0)
                 {
-                    this.LB_STEI_MJ_SAG_00.ImageIndex = 1;
+                    this.Inv_ThFunc_SetLamp(this.LB_STEI_MJ_SAG_00);
                 }
                 if (form.SoudenType != 2 && form.SoudenType != 3)
                 {
@@ -190,7 +194,7 @@ namespace ElectricWatch
                     form.read_prame_stei.chartmakenum++;
                     if (((int)form.read_prame_stei.state.p & 2) != 0)
                     {
-                        this.LB_STEI_MN_SAG_01.ImageIndex = 1;
+                        this.Inv_ThFunc_SetLamp(this.LB_STEI_MN_SAG_01);
                     }
                 }
                 if (form.SoudenType != 2 && form.SoudenType != 3)
@@ -199,7 +203,7 @@ namespace ElectricWatch
                     form.read_prame_stei.chartmakenum++;
                     if (((int)form.read_prame_stei.state.p & 16) != 0)
                     {
-                        this.LB_STEI_MJ_SAG_01.ImageIndex = 1;
+                        this.Inv_ThFunc_SetLamp(this.LB_STEI_MJ_SAG_01);
                     }
                 }
                 if (form.SoudenType == 3 || form.SoudenType == 4)
@@ -208,7 +212,7 @@ namespace ElectricWatch
                     form.read_prame_stei.chartmakenum++;
                     if (((int)form.read_prame_stei.state.p & 4) != 0)
                     {
-                        this.LB_STEI_MN_SAG_02.ImageIndex = 1;
+                        this.Inv_ThFunc_SetLamp(this.LB_STEI_MN_SAG_02);
                     }
                 }
                 if (form.SoudenType == 3 || form.SoudenType == 4)
@@ -217,7 +221,7 @@ namespace ElectricWatch
                     form.read_prame_stei.chartmakenum++;
                     if (((int)form.read_prame_stei.state.p & 32) != 0)
                     {
-                        this.LB_STEI_MJ_SAG_02.ImageIndex = 1;
+                        this.Inv_ThFunc_SetLamp(this.LB_STEI_MJ_SAG_02);
                     }
                 }
                 for (int i = 0; i < 5; i++)
@@ -238,6 +242,7 @@ namespace ElectricWatch
                     if (flg != 0)
                     {
                         form.SetThreadFlg(form.th_sagdata_flg, 0);
+                        this.Inv_ThFunc_GetSagData(99);
                         return;
                     }
                     for (int k = 0; k < 3; k++)
@@ -282,6 +287,7 @@ namespace ElectricWatch
                 if (flg != 0)
                 {
                     form.SetThreadFlg(form.th_sagdata_flg, 0);
+                    this.Inv_ThFunc_GetSagData(99);
                     return;
                 }
                 this.Inv_ThFunc_GetSagData(16);
@@ -643,12 +649,29 @@ namespace ElectricWatch
             }
         }
 
+        /// <summary>
+        /// 瞬停ステータスのランプを点ける (読み出しスレッドからは画面のスレッドで行う)
+        /// </summary>
+        public void Inv_ThFunc_SetLamp(Label lb)
+        {
+            if (base.InvokeRequired)
+            {
+                base.BeginInvoke(new Form_SagData.FocusDelegate_InvThSetLamp(this.Inv_ThFunc_SetLamp), new object[] { lb });
+            }
+            else
+            {
+                lb.ImageIndex = 1;
+            }
+        }
+
         public void FuncDestructor()
         {
             Form1 form = null;
             form = (Form1)base.Owner;
             if (form.read_prame_stei != null)
             {
+                //中の瞬停データの領域も解放する
+                form.read_prame_stei.SetParamDelete();
                 IDisposable disposable = form.read_prame_stei;
                 if (disposable != null)
                 {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -21,6 +22,12 @@ namespace ElectricWatch.Tests
         private static int[] Lamps(Form_SagData sag)
         {
             return Names.Select(n => Ui.Find<Label>(sag, "LB_STEI_" + n).ImageIndex).ToArray();
+        }
+
+        /// <summary>読み出し用の瞬停データの最初の1点 (最新 A相の0点目)</summary>
+        private static SteiData FirstSample(Form1 f)
+        {
+            return ((SteiBox)((ArrayList)((ArrayList)f.read_prame_stei.d[0])[0])[0]).bp[0];
         }
 
         [Fact]
@@ -69,6 +76,8 @@ namespace ElectricWatch.Tests
                 Form_SSSag fSag = f.Form_StateSettingIns.FSag;
                 fSag.CB_SagHistNum.SelectedIndex = 1;
                 fSag.TB_FilePath.Text = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "SAG");
+                //読み出しスレッドから画面を直接触ると例外になるようにする
+                Control.CheckForIllegalCrossThreadCalls = true;
                 Ui.Modal<Form_SagData>(f, "BT_SagData", sag =>
                 {
                     Assert.Equal("単相3線", Ui.Find<Label>(sag, "LB_soudentype").Text);
@@ -101,6 +110,7 @@ namespace ElectricWatch.Tests
                     Ui.Click(sag, "button1");
                     Assert.False(sag.Visible);
                 });
+                Control.CheckForIllegalCrossThreadCalls = false;
             }
         }
 
@@ -127,12 +137,15 @@ namespace ElectricWatch.Tests
                     Ui.Click(sag, "BT_EwSagReadStart");
                     Ui.Wait(() => false, 500);
                     Assert.True(f.th_sagdata.IsAlive);
+                    SteiData s = FirstSample(f);
                     //応答が届いてから読まれるまでの間に停止する (停止した読み出しの応答が残る)
                     Socket sock = (Socket)GCHandle.FromIntPtr(f.ew.comm->sock).Target;
                     SpinWait.SpinUntil(() => sock.Available > 0, 5000);
                     Ui.Click(sag, "BT_EwSagReadStop");
                     Assert.False(f.th_sagdata.IsAlive);
                     Assert.Null(f.read_prame_stei);
+                    //停止で瞬停データの領域も解放される
+                    Assert.True(s.fpath == null);
                     Assert.True(Ui.Find<Button>(sag, "BT_EwSagReadStart").Enabled);
 
                     //同じ画面でもう一度読み出す: ランプは消えた状態から始まり、残った応答は読み捨てられる
@@ -140,7 +153,13 @@ namespace ElectricWatch.Tests
                     Assert.All(Lamps(sag), i => Assert.Equal(0, i));
                     Assert.True(Ui.Wait(() => Ui.Find<Button>(sag, "BT_EwSagSave").Enabled));
                     Assert.Equal(new[] { 1, 1, 0, 1, 1, 0 }, Lamps(sag));
-                    Assert.Equal(new[] { "監視レベルA", "2", "1", "0" }, Ui.Find<ListView>(sag, "LV_WL").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+                    Assert.Equal(new[] { "監視レベルA", "2", "1", "0" }, Ui.Find<ListView>(sag, "LV_WL").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text));
+
+                    //次の読み出し開始で前の瞬停データの領域が解放される
+                    s = FirstSample(f);
+                    Ui.Click(sag, "BT_EwSagReadStart");
+                    Assert.True(s.fpath == null);
+                    Ui.Click(sag, "BT_EwSagReadStop");
                 });
             }
         }
@@ -190,6 +209,18 @@ namespace ElectricWatch.Tests
                 Assert.True(Ui.Find<Button>(f, "BT_Connect").Enabled);
                 Assert.False(Ui.Find<Button>(f, "BT_Disconnect").Enabled);
                 Assert.Equal(IntPtr.Zero, f.ew.comm->sock);
+
+                //読み出しの応答の途中で切断するターミナル: 途中までの応答は値にせず、切断後の読み出しもタイムアウトで終わる
+                f = ui.Connect(ui.Broken(1, true));
+                Ui.Modal<Form_SagData>(f, "BT_SagData", sag =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Ui.Click(sag, "BT_EwSagReadStart");
+                        Assert.True(Ui.Wait(() => Ui.Find<Button>(sag, "BT_EwSagReadStart").Enabled, 10000));
+                    }
+                });
+                Assert.Equal(3, ui.Messages.Count);
             }
         }
     
@@ -209,6 +240,9 @@ namespace ElectricWatch.Tests
                     Button ch = Ui.Find<Button>(dlg.FSChange, "ch");
                     Assert.Equal("設定変更中", f.Label_SCUI.Text);
                     Assert.True(ch.Enabled && !dlg.Ok.Enabled && !dlg.Cancle.Enabled);
+                    //変更中に別の項目を選んでも設定値変更ボタンは無効のまま
+                    tv.SelectedNode = tv.Nodes[0].Nodes[1];
+                    Assert.False(Ui.Find<Button>(dlg.FSChange, "BT_SC").Enabled);
                     Assert.True(Ui.Wait(() => !ch.Enabled));
                     Assert.Equal("", f.Label_SCUI.Text);
                     Assert.True(dlg.Ok.Enabled && dlg.Cancle.Enabled && Ui.Find<Button>(dlg.FSChange, "BT_SC").Enabled);
@@ -246,6 +280,19 @@ namespace ElectricWatch.Tests
                         Assert.Equal("", f.Label_SCUI.Text);
                     });
                 }
+
+                //送信中に設定画面とメイン画面を閉じる: 送信スレッドは閉じる前に止まる
+                Ui.Modal<Form_StateSetting>(silent, "BT_Setting", dlg =>
+                {
+                    //開き直した画面は基本設定を表示している
+                    TreeView ss = Ui.Find<TreeView>(dlg, "SS_TB");
+                    ss.SelectedNode = ss.Nodes[0];
+                    ss.SelectedNode = ss.Nodes[2];
+                    Ui.Click(dlg.FSChange, "BT_SC");
+                    Assert.True(silent.th_onetrans.IsAlive);
+                });
+                silent.Close();
+                Assert.False(silent.th_onetrans.IsAlive);
             }
         }
 

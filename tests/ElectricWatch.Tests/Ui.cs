@@ -116,8 +116,8 @@ namespace ElectricWatch.Tests
             return t;
         }
 
-        /// <summary>接続を受けて、読み出し(254)には壊れたCRCで値を返し(負なら答えない)、設定(255)には答えないターミナル</summary>
-        public int Broken(int value)
+        /// <summary>接続を受けて、読み出し(254)には壊れたCRCで値を返し(負なら答えない、cutなら接続時の2つに続く3つ目の応答を途中で切って切断する)、設定(255)には答えないターミナル</summary>
+        public int Broken(int value, bool cut = false)
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -126,16 +126,22 @@ namespace ElectricWatch.Tests
             {
                 try
                 {
-                    NetworkStream ns = listener.AcceptTcpClient().GetStream();
+                    TcpClient client = listener.AcceptTcpClient();
+                    NetworkStream ns = client.GetStream();
                     byte[] req = new byte[4];
-                    while (ns.Read(req, 0, 4) == 4)
+                    for (int n = 1; ns.Read(req, 0, 4) == 4; n++)
                     {
                         if (req[1] == 254 && value >= 0)
                         {
                             byte[] ans = new byte[10];
                             Array.Copy(req, ans, 4);
                             ans[7] = (byte)value;
-                            ns.Write(ans, 0, 10);
+                            ns.Write(ans, 0, (cut && n == 3) ? 6 : 10);
+                            if (cut && n == 3)
+                            {
+                                client.Client.LingerState = new LingerOption(true, 0);
+                                client.Close();
+                            }
                         }
                     }
                 }

@@ -790,8 +790,8 @@ namespace ElectricWatch
                 {
                     //作業内容表示用のテキストボックスに項目を表示する
                     TB_ParamChange.Text = l_sparm[0] + " " + l_sparm[1];
-                    //"設定値変更"ボタンを有効化する
-                    BT_SC.Enabled = true;
+                    //設定変更中でなければ"設定値変更"ボタンを有効化する
+                    BT_SC.Enabled = (l_SettingChangeflg == 0);
                 }
                 else
                 {

@@ -111,6 +111,7 @@ namespace ElectricWatch
 			folderBrowserDialog.RootFolder = System.Environment.SpecialFolder.Desktop;
 			folderBrowserDialog.ShowNewFolderButton = true;
 			if (folderBrowserDialog.ShowDialog() != DialogResult.Cancel) TB_FilePath.Text = folderBrowserDialog.SelectedPath;
+			folderBrowserDialog.Dispose();
 		}
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
