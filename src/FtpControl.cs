@@ -47,15 +47,11 @@ namespace ElectricWatch
         
         public bool FtpConnection(string luri)
         {
-            bool ReturnValue = default(bool); // Return value variable of a method.
-            bool LoopValue = true;
-            
             this.ftpReq = ((System.Net.FtpWebRequest)(System.Net.WebRequest.Create(luri)));
             this.ftpReq.Credentials = new System.Net.NetworkCredential(this.ftphost, this.ftppass);
             this.ftpReq.UseBinary = false;
             this.ftpReq.UsePassive = true;
-            ReturnValue = LoopValue;
-            return ReturnValue; // Exit point #0
+            return true;
         }
         
         public void FtpPrj_SetAccessData(string ip, string adr, string host, string pass)
@@ -96,23 +92,18 @@ namespace ElectricWatch
         
         public bool FtpPrj_SetFileRename(string l_fnamebe, string l_fnameaf, int mode)
         {
-            System.Net.WebException err = null;
             System.Net.FtpWebResponse res = null;
             bool ret = true;
-            string inturi = null;
-            bool ReturnValue = default(bool); // Return value variable of a method.
             System.Net.FtpWebResponse response = null;
-            int derived = mode;
             
-            res = null;
-            inturi = "ftp://" + this.userip + "/%2fwww/htdocs/" + l_fnamebe;
+            string inturi = "ftp://" + this.userip + "/%2fwww/htdocs/" + l_fnamebe;
             this.FtpConnection(inturi);
             this.ftpReq.RenameTo = l_fnameaf;
             this.ftpReq.Method = "RENAME";
             try
             {
                 response = ((System.Net.FtpWebResponse)(this.ftpReq.GetResponse()));
-                switch (derived)
+                switch (mode)
                 {
                     case 0:
                         this.errmsg = "正常終了 リネーム中";
@@ -124,27 +115,22 @@ namespace ElectricWatch
                         break;
                 }
             }
-            catch (System.Net.WebException exception5)
+            catch (System.Net.WebException err)
             {
-                err = exception5;
                 ret = false;
-                System.Net.WebExceptionStatus derived1 = err.Status;
-                
+                if ((err.Status == System.Net.WebExceptionStatus.ConnectFailure))
                 {
-                    if ((derived1 == System.Net.WebExceptionStatus.ConnectFailure))
-                    {
-                        errmsg = "FTP失敗";
-                        res = ((System.Net.FtpWebResponse)(err.Response));
-                    }
-                    else if ((derived1 == System.Net.WebExceptionStatus.ProtocolError))
-                    {
-                        errmsg = "FTP失敗";
-                        res = ((System.Net.FtpWebResponse)(err.Response));
-                    }
-                    else
-                    {
-                        errmsg = "FTP失敗";
-                    }
+                    errmsg = "FTP失敗";
+                    res = ((System.Net.FtpWebResponse)(err.Response));
+                }
+                else if ((err.Status == System.Net.WebExceptionStatus.ProtocolError))
+                {
+                    errmsg = "FTP失敗";
+                    res = ((System.Net.FtpWebResponse)(err.Response));
+                }
+                else
+                {
+                    errmsg = "FTP失敗";
                 }
                 tbcolorindex = 1;
             }
@@ -157,8 +143,7 @@ namespace ElectricWatch
             {
                 res.Close();
             }
-            ReturnValue = ret;
-            return ReturnValue; // Exit point #1
+            return ret;
         }
         
         public void FtpPrj_SetRenameData(int mode)
@@ -182,11 +167,7 @@ namespace ElectricWatch
         
         public int FtpPrj_GetFlg(int f)
         {
-            int ReturnValue = default(int); // Return value variable of a method.
-            int derived = f;
-            
-            ReturnValue = derived;
-            return ReturnValue; // Exit point #2
+            return f;
         }
         
         protected virtual void Dispose(bool b)
