@@ -20,16 +20,16 @@ public class setprofile : IDisposable
 
     public unsafe setprofile()
     {
-        if (fpath == (sbyte*)0)
+        if (fpath == null)
         {
             fpath = (sbyte*)Module1.malloc(1024u);
-            Module1.memset((void*)fpath, 0, 1024u);
+            Module1.memset(fpath, 0, 1024u);
         }
     }
 
-    unsafe void afs()
+    unsafe void FreeFpath()
     {
-        Module1.free((void*)fpath);
+        Module1.free(fpath);
         fpath = null;
     }
 
@@ -37,7 +37,7 @@ public class setprofile : IDisposable
     {
         if (b)
         {
-            afs();
+            FreeFpath();
         }
         return;
     }
@@ -76,9 +76,9 @@ public class EleWatch : setprofile
         return;
     }
 
-    unsafe void aft()
+    unsafe void FreeLvParam()
     {
-        Module1.free((void*)LV_Param_P);
+        Module1.free(LV_Param_P);
         LV_Param_P = null;
     }
 
@@ -89,9 +89,9 @@ public class EleWatch : setprofile
 
     public unsafe void SetLv_ParamInit()
     {
-        Module1.free((void*)LV_Param_P);
+        Module1.free(LV_Param_P);
         LV_Param_P = (int*)Module1.malloc(88u);
-        Module1.memset((void*)LV_Param_P, 0, 88u);
+        Module1.memset(LV_Param_P, 0, 88u);
         return;
     }
 
@@ -102,7 +102,7 @@ public class EleWatch : setprofile
         {
             try
             {
-                aft();
+                FreeLvParam();
             }
             finally
             {
@@ -245,126 +245,93 @@ public class ParamStei : setprofile
     public void SetParamInit()
     {
         SteiBox steiBox;
-        int num;
-        int num2;
-        ArrayList arrayLists;
-        ArrayList arrayLists1;
-        int num3;
-        int num4;
-        ArrayList arrayLists2;
-        ArrayList arrayLists3;
-        int num5;
-        int num6;
-        IDisposable disposable;
-        IDisposable disposable1;
-        IDisposable disposable2;
-        IDisposable disposable3;
-        IDisposable disposable4;
-        IDisposable disposable5;
-        IDisposable disposable6;
-        IDisposable disposable7;
-        arrayLists3 = null;
-        arrayLists2 = null;
-        arrayLists1 = null;
+        int i;
+        int j;
+        ArrayList hist;
+        ArrayList phases;
+        int offset;
+        int k;
+        ArrayList boxes;
+        ArrayList level;
+        int boxno;
+        int cmdno;
+        level = null;
+        boxes = null;
+        phases = null;
         steiBox = null;
-        num = 0;
-        num5 = 0;
-        num6 = 0;
+        i = 0;
+        boxno = 0;
+        cmdno = 0;
         d = new ArrayList();
         wl = new ArrayList();
-        int[] numArray = new int[] { 6400, 6400, 6656, 6912, 6912, 7424, 7424, 7680, 7680, 7936, 7936, 6144, 6144, 7168, 7168 };
-        num = 0;
-        while (num < 5)
+        int[] cmdbase = new int[] { 6400, 6400, 6656, 6912, 6912, 7424, 7424, 7680, 7680, 7936, 7936, 6144, 6144, 7168, 7168 };
+        i = 0;
+        while (i < 5)
         {
-            arrayLists1 = new ArrayList();
-            arrayLists = new ArrayList();
-            for (num2 = 0; num2 < 3; num2++)
+            phases = new ArrayList();
+            hist = new ArrayList();
+            for (j = 0; j < 3; j++)
             {
-                arrayLists2 = new ArrayList();
+                boxes = new ArrayList();
                 steiBox = new SteiBox()
                 {
                     flg = 0
                 };
-                if (num5 % 2 != 0)
+                if (boxno % 2 != 0)
                 {
-                    num3 = 128;
+                    offset = 128;
                 }
                 else
                 {
-                    num3 = 1;
+                    offset = 1;
                 }
-                for (num4 = 0; num4 <= 100; num4++)
+                for (k = 0; k <= 100; k++)
                 {
-                    if (num4 == 0)
+                    if (k == 0)
                     {
                         steiBox.bp = new SteiData[101];
                     }
-                    steiBox.bp[num4] = new SteiData()
+                    steiBox.bp[k] = new SteiData()
                     {
                         p = 0,
-                        cmd = numArray[num6] + num3 + num4
+                        cmd = cmdbase[cmdno] + offset + k
                     };
                 }
-                num6++;
-                num5++;
-                arrayLists2.Add(steiBox);
-                arrayLists1.Add(arrayLists2);
+                cmdno++;
+                boxno++;
+                boxes.Add(steiBox);
+                phases.Add(boxes);
                 if (steiBox != null)
                 {
-                    disposable2 = steiBox as IDisposable;
-                    disposable2.Dispose();
-                }
-                if (arrayLists2 != null)
-                {
-                    disposable3 = arrayLists2 as IDisposable;
-                    if (disposable3 != null)
-                    {
-                        disposable3.Dispose();
-                    }
+                    steiBox.Dispose();
                 }
             }
-            if (num == 0)
+            if (i == 0)
             {
-                num5 = 0;
+                boxno = 0;
             }
-            arrayLists.AddRange(arrayLists1);
-            d.Add(arrayLists);
-            if (arrayLists1 != null)
-            {
-                disposable = arrayLists1 as IDisposable;
-                if (disposable != null)
-                {
-                    disposable.Dispose();
-                }
-            }
-            if (arrayLists != null)
-            {
-                disposable1 = arrayLists as IDisposable;
-                if (disposable1 != null)
-                {
-                    disposable1.Dispose();
-                }
-            }
-            num++;
+            hist.AddRange(phases);
+            d.Add(hist);
+            i++;
         }
-        num6 = 0;
-        num = 0;
-        while (num < 5)
+        cmdno = 0;
+        i = 0;
+        while (i < 5)
         {
-            arrayLists3 = new ArrayList();
-            for (num2 = 0; num2 < 3; num2++)
+            level = new ArrayList();
+            for (j = 0; j < 3; j++)
             {
                 steiBox = new SteiBox()
                 {
                     flg = 0,
-                    bp = new SteiData[] { new SteiData() { p = 0, cmd = num6 + 6784 }
+                    bp = new SteiData[] { new SteiData() { p = 0, cmd = cmdno + 6784 }
                     }
                 };
-                num6++;
-                arrayLists3.Add(steiBox);
+                cmdno++;
+                level.Add(steiBox);
             }
-            wl.Add(arrayLists3);
-            num++;
+            wl.Add(level);
+            i++;
         }
         state = new SteiData()
         {
@@ -379,37 +346,12 @@ public class ParamStei : setprofile
         chartmakeflg = 0;
         if (steiBox != null)
         {
-            disposable4 = steiBox as IDisposable;
-            disposable4.Dispose();
-        }
-        if (arrayLists3 != null)
-        {
-            disposable5 = arrayLists3 as IDisposable;
-            if (disposable5 != null)
-            {
-                disposable5.Dispose();
-            }
-        }
-        if (arrayLists2 != null)
-        {
-            disposable6 = arrayLists2 as IDisposable;
-            if (disposable6 != null)
-            {
-                disposable6.Dispose();
-            }
-        }
-        if (arrayLists1 != null)
-        {
-            disposable7 = arrayLists1 as IDisposable;
-            if (disposable7 != null)
-            {
-                disposable7.Dispose();
-            }
+            steiBox.Dispose();
         }
         steiBox = null;
-        arrayLists3 = null;
-        arrayLists2 = null;
-        arrayLists1 = null;
+        level = null;
+        boxes = null;
+        phases = null;
         return;
     }
 
@@ -440,11 +382,6 @@ public class ParamStei : setprofile
                     }
                 }
             }
-            IDisposable disposable = d as IDisposable;
-            if (disposable != null)
-            {
-                disposable.Dispose();
-            }
             d = null;
         }
         if (wl != null)
@@ -456,17 +393,11 @@ public class ParamStei : setprofile
                     SetParamDeleteBox(box);
                 }
             }
-            IDisposable disposable1 = wl as IDisposable;
-            if (disposable1 != null)
-            {
-                disposable1.Dispose();
-            }
             wl = null;
         }
         if (state != null)
         {
-            IDisposable disposable2 = state as IDisposable;
-            disposable2.Dispose();
+            state.Dispose();
             state = null;
         }
         return;
@@ -552,7 +483,7 @@ public class LogingData : setprofile
 
     public void SetLogData(double data, int id)
     {
-        Newp[id].prm[0] = Convert.ToDouble(data);
+        Newp[id].prm[0] = data;
         return;
     }
 
@@ -564,8 +495,7 @@ public class LogingData : setprofile
 
     public int GetDispFlg()
     {
-        int num = dispflg;
-        return num;
+        return dispflg;
     }
 
     public LogingData()
