@@ -99,7 +99,7 @@ namespace ElectricWatch
                 this.ew.comm = (socketsys*)Module1.malloc((uint)sizeof(socketsys));
                 Module1.memset(this.ew.comm, 0, (uint)sizeof(socketsys));
                 //このプログラムはDCPを起動しない
-                this.ew.comm->__dcp_state = 1;
+                this.ew.comm->dcp_state = 1;
                 this.th_sagdata_flg = (int*)Module1.malloc(4u);
                 this.th_onetarns_flg = (int*)Module1.malloc(4u);
                 this.th_datatrans_flg = (int*)Module1.malloc(4u);
@@ -347,7 +347,7 @@ namespace ElectricWatch
             int result = 0;
             Stopwatch stopwatch = new Stopwatch();
             this.rcvbitflg = 0;
-            Module1.acq(this.ew.comm);
+            Module1.SetSendReq(this.ew.comm);
             stopwatch.Start();
             while (this.rcvbitflg == 0)
             {
@@ -357,12 +357,12 @@ namespace ElectricWatch
                 {
                     break;
                 }
-                if (Module1.acj(this.ew.comm) == 1)
+                if (Module1.TakeSendReq(this.ew.comm) == 1)
                 {
                     this.SetSwReStart(stopwatch);
                     this.ConnectSendWrite((ushort)cmd, mode);
                 }
-                if (Module1.ach(this.ew.comm) == 1)
+                if (Module1.ChkRecvData(this.ew.comm) == 1)
                 {
                     this.SetSwReStart(stopwatch);
                     this.ConnectSendRead(0);

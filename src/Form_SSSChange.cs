@@ -828,7 +828,7 @@ namespace ElectricWatch
             frm_SS = (Form_StateSetting)this.Parent.Parent;
 
             //DCP機能が無効かつ、スレッド2が情報取得中の場合
-            if ((frm1.ew.comm->__dcp_state != 0) && (*frm1.th_datatrans_flg == 0))
+            if ((frm1.ew.comm->dcp_state != 0) && (*frm1.th_datatrans_flg == 0))
             {
                 //ノードが選択されている場合
                 if (TV_ParamChange.SelectedNode != null)

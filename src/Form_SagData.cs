@@ -533,7 +533,7 @@ namespace ElectricWatch
             int result = 0;
             Stopwatch stopwatch = new Stopwatch();
             form = (Form1)base.Owner;
-            Module1.acq(form.ew.comm);
+            Module1.SetSendReq(form.ew.comm);
             stopwatch.Start();
             while (form.read_prame_stei.steibitflg == 0)
             {
@@ -544,13 +544,13 @@ namespace ElectricWatch
                 {
                     break;
                 }
-                if (Module1.acj(form.ew.comm) == 1)
+                if (Module1.TakeSendReq(form.ew.comm) == 1)
                 {
                     form.SetSwReStart(stopwatch);
                     this.Inv_ThFunc_GetSagData(2);
                     form.ConnectSendWrite((ushort)cmd, 254);
                 }
-                if (Module1.ach(form.ew.comm) == 1)
+                if (Module1.ChkRecvData(form.ew.comm) == 1)
                 {
                     form.SetSwReStart(stopwatch);
                     form.ConnectSendRead(cmdt);

@@ -524,7 +524,7 @@ public class LogChartYMax : setprofile
 public struct socketsys
 {
     /// <summary>DCPの状態 (0:DCP起動中)</summary>
-    public int __dcp_state;
+    public int dcp_state;
 
     /// <summary>送信要求 (1:要求あり)</summary>
     public int sendreq;
@@ -564,7 +564,7 @@ public static class Module1
     /// <summary>
     /// 送受信の準備 (送信要求を立てる)
     /// </summary>
-    public static unsafe void acq(socketsys* comm)
+    public static unsafe void SetSendReq(socketsys* comm)
     {
         comm->sendreq = 1;
     }
@@ -572,7 +572,7 @@ public static class Module1
     /// <summary>
     /// 送信要求があれば要求を下ろして1を返す
     /// </summary>
-    public static unsafe int acj(socketsys* comm)
+    public static unsafe int TakeSendReq(socketsys* comm)
     {
         if (comm->sendreq == 0)
         {
@@ -585,7 +585,7 @@ public static class Module1
     /// <summary>
     /// ターミナルの応答が届いていれば1を返す
     /// </summary>
-    public static unsafe int ach(socketsys* comm)
+    public static unsafe int ChkRecvData(socketsys* comm)
     {
         if (comm->sock == IntPtr.Zero)
         {
