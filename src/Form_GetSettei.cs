@@ -36,8 +36,7 @@ namespace ElectricWatch
 		{
 			if (this.components != null)
 			{
-				System.IDisposable disposable = this.components;
-				if (disposable != null) disposable.Dispose();
+				this.components.Dispose();
 			}
 		}
 

@@ -22,7 +22,7 @@ namespace ElectricWatch
 			{
 				try
 				{
-					Dispose_Renamed();
+					DisposeComponents();
 				}
                 finally
                 {
@@ -56,7 +56,7 @@ namespace ElectricWatch
 			//Add any initialization after the InitializeComponent() call
 		}
 
-		private void Dispose_Renamed()
+		private void DisposeComponents()
 		{
 			if (components != null)
 			{

@@ -50,8 +50,7 @@ namespace ElectricWatch
 		{
 			if (this.components != null && this.FSChange.l_SettingChangeflg == 0)
 			{
-				System.IDisposable disposable = this.components;
-				if (disposable != null) disposable.Dispose();
+				this.components.Dispose();
 			}
 		}
 
