@@ -16,10 +16,9 @@ namespace ElectricWatch
 			try
 			{
 				this.InitializeComponent();
-				int num = mode;
-				if (num==0) this.label1.Text = "設定値取得中";
-				else if (num==1) this.label1.Text = "設定値書き込み中";
-				else if (num==2) this.label1.Text = "SAGデータ取得中";
+				if (mode==0) this.label1.Text = "設定値取得中";
+				else if (mode==1) this.label1.Text = "設定値書き込み中";
+				else if (mode==2) this.label1.Text = "SAGデータ取得中";
 				else this.label1.Text = "-";
 				initialized = true;
 			}
@@ -86,12 +85,11 @@ namespace ElectricWatch
 
 		private void Form_GetSettei_Load(object sender, System.EventArgs e)
 		{
-			var point = default(Point);
-			point = this.Owner.DesktopLocation;
-			var desktopBounds = this.Owner.DesktopBounds;
-			var desktopBounds2 = this.DesktopBounds;
-			point.X += desktopBounds.Width / 2 - desktopBounds2.Width / 2;
-			point.Y += desktopBounds.Height / 2 - desktopBounds2.Height / 2;
+			Point point = this.Owner.DesktopLocation;
+			Rectangle ownerBounds = this.Owner.DesktopBounds;
+			Rectangle bounds = this.DesktopBounds;
+			point.X += ownerBounds.Width / 2 - bounds.Width / 2;
+			point.Y += ownerBounds.Height / 2 - bounds.Height / 2;
 			this.DesktopLocation = point;
 		}
 

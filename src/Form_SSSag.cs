@@ -80,13 +80,12 @@ namespace ElectricWatch
             // CB_SagHistNum
             // 
             CB_SagHistNum.FormattingEnabled = true;
-            object[] items = new object[] {
+            CB_SagHistNum.Items.AddRange(new object[] {
             "最新のみ",
             "最新＋1回前",
             "最新+1-2回前",
             "最新+1-3回前",
-            "最新+1-4回前"};
-            CB_SagHistNum.Items.AddRange(items);
+            "最新+1-4回前"});
             CB_SagHistNum.Location = new Point(28, 41);
             CB_SagHistNum.Name = "CB_SagHistNum";
             CB_SagHistNum.Size = new Size(177, 20);
@@ -230,8 +229,7 @@ namespace ElectricWatch
 
         private void BT_Ref_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog folderBrowserDialog = null;
-            folderBrowserDialog = new FolderBrowserDialog();
+            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
             folderBrowserDialog.Description = "ログファイルを保存するフォルダを指定して下さい";
             folderBrowserDialog.RootFolder = Environment.SpecialFolder.Desktop;
             folderBrowserDialog.ShowNewFolderButton = true;

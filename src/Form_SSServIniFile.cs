@@ -104,8 +104,7 @@ namespace ElectricWatch
 
 		private void BT_Ref_Click(object sender, System.EventArgs e)
 		{
-			FolderBrowserDialog folderBrowserDialog = null;
-			folderBrowserDialog = new FolderBrowserDialog();
+			FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
 			folderBrowserDialog.Description = "ログファイルを保存するフォルダを指定して下さい";
 			folderBrowserDialog.RootFolder = System.Environment.SpecialFolder.Desktop;
 			folderBrowserDialog.ShowNewFolderButton = true;
