@@ -56,23 +56,14 @@ namespace ElectricWatch
 
 		private void InitializeComponent()
 		{
-			TreeNode[] array = null;
-			TreeNode treeNode2 = null;
-			TreeNode treeNode3 = null;
-			TreeNode treeNode4 = null;
-			TreeNode treeNode5 = null;
-			TreeNode treeNode6 = null;
-			System.ComponentModel.ComponentResourceManager componentResourceManager = null;
-			array = null;
-			System.Windows.Forms.TreeNode treeNode1;
 			this.components = new System.ComponentModel.Container();
-			treeNode1 = new System.Windows.Forms.TreeNode("基本設定");
-			treeNode2 = new System.Windows.Forms.TreeNode("通信設定");
-			treeNode3 = new System.Windows.Forms.TreeNode("設定値変更");
-			treeNode4 = new System.Windows.Forms.TreeNode("瞬停設定");
-			treeNode5 = new System.Windows.Forms.TreeNode("ロギング設定");
-			treeNode6 = new System.Windows.Forms.TreeNode("サーバー設定");
-			componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(Form_StateSetting));
+			System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("基本設定");
+			System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode("通信設定");
+			System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("設定値変更");
+			System.Windows.Forms.TreeNode treeNode4 = new System.Windows.Forms.TreeNode("瞬停設定");
+			System.Windows.Forms.TreeNode treeNode5 = new System.Windows.Forms.TreeNode("ロギング設定");
+			System.Windows.Forms.TreeNode treeNode6 = new System.Windows.Forms.TreeNode("サーバー設定");
+			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(Form_StateSetting));
 			this.SS_TB = new TreeView();
 			this.FormPanel = new Panel();
 			this.bindingSource1 = new BindingSource(this.components);
@@ -94,14 +85,13 @@ namespace ElectricWatch
 			treeNode5.Text = "ロギング設定";
 			treeNode6.Name = "ノード0";
 			treeNode6.Text = "サーバー設定";
-			array = new System.Windows.Forms.TreeNode[6];
-			array[0]=treeNode1;
-			array[1]=treeNode2;
-			array[2]=treeNode3;
-			array[3]=treeNode4;
-			array[4]=treeNode5;
-			array[5]=treeNode6;
-			this.SS_TB.Nodes.AddRange(array);
+			this.SS_TB.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
+			treeNode1,
+			treeNode2,
+			treeNode3,
+			treeNode4,
+			treeNode5,
+			treeNode6});
 			this.SS_TB.Size = new System.Drawing.Size(121, 250);
 			this.SS_TB.TabIndex = 0;
 			this.SS_TB.AfterSelect += this.SS_TB_AfterSelect;
