@@ -146,9 +146,9 @@ namespace ElectricWatch
         {
             Form1 form = (Form1)base.Owner;
             Stopwatch stopwatch = new Stopwatch();
+            int flgA = 0;
+            int flgB = 0;
             int flgC = 0;
-            int flgB = flgC;
-            int flgA = flgB;
             this.Inv_ThFunc_GetSagData(1);
             form.read_prame_stei.steibitflg = 0;
             int flg = form.CRC_SendCmd_Start(form.th_sagdata_flg);
@@ -247,9 +247,7 @@ namespace ElectricWatch
                     }
                     for (int k = 0; k < 3; k++)
                     {
-                        int flg2 = ((SteiBox)((ArrayList)((ArrayList)form.read_prame_stei.d[j])[k])[0]).flg;
-
-                        if (flg2 != 0)
+                        if (((SteiBox)((ArrayList)((ArrayList)form.read_prame_stei.d[j])[k])[0]).flg != 0)
                         {
                             for (int l = 0; l < 101; l++)
                             {
@@ -260,9 +258,9 @@ namespace ElectricWatch
                                 form.read_prame_stei.nj = k;
                                 form.read_prame_stei.nk = l;
                                 form.read_prame_stei.steibitflg = 0;
-                                int flg3 = this.ThFunc_GetSagDataCmdCommection(0, cmd, 13);
+                                int result = this.ThFunc_GetSagDataCmdCommection(0, cmd, 13);
                                 this.Inv_ThFunc_DataSagReadNum(j, l);
-                                if (flg3 != 0)
+                                if (result != 0)
                                 {
                                     form.SetThreadFlg(form.th_sagdata_flg, 0);
                                     return;
@@ -296,17 +294,14 @@ namespace ElectricWatch
                 {
                     for (int j = 0; j < 3; j++)
                     {
-                        int flg4 = ((SteiBox)((ArrayList)form.read_prame_stei.wl[i])[j]).flg;
-
-                        if (flg4 != 0)
+                        if (((SteiBox)((ArrayList)form.read_prame_stei.wl[i])[j]).flg != 0)
                         {
-                            int cmd2 = ((SteiBox)((ArrayList)form.read_prame_stei.wl[i])[j]).bp[0].cmd;
+                            int cmd = ((SteiBox)((ArrayList)form.read_prame_stei.wl[i])[j]).bp[0].cmd;
                             form.read_prame_stei.ni = i;
                             form.read_prame_stei.nj = j;
                             form.read_prame_stei.nk = 0;
                             form.read_prame_stei.steibitflg = 0;
-                            int flg5 = this.ThFunc_GetSagDataCmdCommection(0, cmd2, 16);
-                            if (flg5 != 0)
+                            if (this.ThFunc_GetSagDataCmdCommection(0, cmd, 16) != 0)
                             {
                                 form.SetThreadFlg(form.th_sagdata_flg, 0);
                                 return;
@@ -368,8 +363,7 @@ namespace ElectricWatch
             while (this.GetWait_Inv_ThFunc_flg() == 1)
             {
                 Module1.Sleep(10u);
-                long elapsedMilliseconds = stopwatch.ElapsedMilliseconds;
-                if (elapsedMilliseconds > 10000L)
+                if (stopwatch.ElapsedMilliseconds > 10000L)
                 {
                     break;
                 }
@@ -398,10 +392,7 @@ namespace ElectricWatch
         {
             if (base.InvokeRequired)
             {
-                Form_SagData.FocusDelegate_InvThGetSagData focusDelegate_InvThGetSagData = new Form_SagData.FocusDelegate_InvThGetSagData(this.Inv_ThFunc_GetSagData);
-                object[] args = new object[1];
-                args[0] = mode;
-                base.BeginInvoke(focusDelegate_InvThGetSagData, args);
+                base.BeginInvoke(new FocusDelegate_InvThGetSagData(this.Inv_ThFunc_GetSagData), new object[] { mode });
             }
             else
             {
@@ -422,35 +413,20 @@ namespace ElectricWatch
                         break;
 
                     case 11:
-                        {
-                            int nowdatacnt = this.nowdatacnt;
-                            this.fSettei.label1.Text = "瞬停データの取得 - 最新のデータ -  " + nowdatacnt.ToString("D3") + " / 100";
-                            break;
-                        }
+                        this.fSettei.label1.Text = "瞬停データの取得 - 最新のデータ -  " + this.nowdatacnt.ToString("D3") + " / 100";
+                        break;
                     case 12:
-                        {
-                            int nowdatacnt = this.nowdatacnt;
-                            this.fSettei.label1.Text = "瞬停データの取得 - 1回前のデータ -  " + nowdatacnt.ToString("D3") + " / 100";
-                            break;
-                        }
+                        this.fSettei.label1.Text = "瞬停データの取得 - 1回前のデータ -  " + this.nowdatacnt.ToString("D3") + " / 100";
+                        break;
                     case 13:
-                        {
-                            int nowdatacnt = this.nowdatacnt;
-                            this.fSettei.label1.Text = "瞬停データの取得 - 2回前のデータ -  " + nowdatacnt.ToString("D3") + " / 100";
-                            break;
-                        }
+                        this.fSettei.label1.Text = "瞬停データの取得 - 2回前のデータ -  " + this.nowdatacnt.ToString("D3") + " / 100";
+                        break;
                     case 14:
-                        {
-                            int nowdatacnt = this.nowdatacnt;
-                            this.fSettei.label1.Text = "瞬停データの取得 - 3回前のデータ -  " + nowdatacnt.ToString("D3") + " / 100";
-                            break;
-                        }
+                        this.fSettei.label1.Text = "瞬停データの取得 - 3回前のデータ -  " + this.nowdatacnt.ToString("D3") + " / 100";
+                        break;
                     case 15:
-                        {
-                            int nowdatacnt = this.nowdatacnt;
-                            this.fSettei.label1.Text = "瞬停データの取得 - 4回前のデータ -  " + nowdatacnt.ToString("D3") + " / 100";
-                            break;
-                        }
+                        this.fSettei.label1.Text = "瞬停データの取得 - 4回前のデータ -  " + this.nowdatacnt.ToString("D3") + " / 100";
+                        break;
                     case 16:
                         this.fSettei.label1.Text = "瞬停レベル検出回数の取得";
                         break;
@@ -499,11 +475,7 @@ namespace ElectricWatch
         {
             if (base.InvokeRequired)
             {
-                Form_SagData.FocusDelegate_InvThDataSagReadNum focusDelegate_InvThDataSagReadNum = new Form_SagData.FocusDelegate_InvThDataSagReadNum(this.Inv_ThFunc_DataSagReadNum);
-                object[] args = new object[2];
-                args[0] = hist;
-                args[1] = cnt;
-                base.BeginInvoke(focusDelegate_InvThDataSagReadNum, args);
+                base.BeginInvoke(new FocusDelegate_InvThDataSagReadNum(this.Inv_ThFunc_DataSagReadNum), new object[] { hist, cnt });
             }
             else
             {
@@ -529,17 +501,15 @@ namespace ElectricWatch
 
         public int ThFunc_GetSagDataCmdCommection(int type, int cmd, int cmdt)
         {
-            Form1 form = null;
+            Form1 form = (Form1)base.Owner;
             int result = 0;
             Stopwatch stopwatch = new Stopwatch();
-            form = (Form1)base.Owner;
             Module1.SetSendReq(form.ew.comm);
             stopwatch.Start();
             while (form.read_prame_stei.steibitflg == 0)
             {
                 Module1.Sleep(10u);
-                long elapsedMilliseconds = stopwatch.ElapsedMilliseconds;
-                result = form.ThFunc_ChkThDelete(elapsedMilliseconds, form.th_sagdata_flg);
+                result = form.ThFunc_ChkThDelete(stopwatch.ElapsedMilliseconds, form.th_sagdata_flg);
                 if (result != 0)
                 {
                     break;
@@ -566,18 +536,16 @@ namespace ElectricWatch
 
         public void FuncMakeChart()
         {
-            ParmeChart parmeChart = null;
-            Form1 form = null;
-            form = (Form1)base.Owner;
-            parmeChart = new ParmeChart();
+            Form1 form = (Form1)base.Owner;
+            ParmeChart parmeChart = new ParmeChart();
             parmeChart.cd = new ArrayList();
             for (int i = 0; i < 5; i++)
             {
-                ArrayList arrayList = new ArrayList();
-                ArrayList arrayList2 = new ArrayList();
+                ArrayList phases = new ArrayList();
+                ArrayList hist = new ArrayList();
                 for (int j = 0; j < 3; j++)
                 {
-                    ArrayList arrayList3 = new ArrayList();
+                    ArrayList boxes = new ArrayList();
                     SteiBox steiBox = new SteiBox();
                     steiBox.flg = 0;
                     for (int k = 0; k < 101; k++)
@@ -590,11 +558,11 @@ namespace ElectricWatch
                         steiBox.bp[k].p = 0.0;
                         steiBox.bp[k].cmd = 0;
                     }
-                    arrayList3.Add(steiBox);
-                    arrayList.Add(arrayList3);
+                    boxes.Add(steiBox);
+                    phases.Add(boxes);
                 }
-                arrayList2.AddRange(arrayList);
-                parmeChart.cd.Add(arrayList2);
+                hist.AddRange(phases);
+                parmeChart.cd.Add(hist);
             }
             parmeChart.cd = form.read_prame_stei.d;
             parmeChart.clearflg = 0;
@@ -608,10 +576,7 @@ namespace ElectricWatch
         {
             if (base.InvokeRequired)
             {
-                Form_SagData.FocusDelegate_InvThFuncMakeChart focusDelegate_InvThFuncMakeChart = new Form_SagData.FocusDelegate_InvThFuncMakeChart(this.Inv_ThFunc_FuncMakeChart);
-                object[] args = new object[1];
-                args[0] = p;
-                base.BeginInvoke(focusDelegate_InvThFuncMakeChart, args);
+                base.BeginInvoke(new FocusDelegate_InvThFuncMakeChart(this.Inv_ThFunc_FuncMakeChart), new object[] { p });
             }
             else
             {
@@ -624,10 +589,7 @@ namespace ElectricWatch
         {
             if (base.InvokeRequired)
             {
-                Form_SagData.FocusDelegate_InvThSetWLList focusDelegate_InvThSetWLList = new Form_SagData.FocusDelegate_InvThSetWLList(this.Inv_ThFunc_SetWLList);
-                object[] args = new object[1];
-                args[0] = p;
-                base.BeginInvoke(focusDelegate_InvThSetWLList, args);
+                base.BeginInvoke(new FocusDelegate_InvThSetWLList(this.Inv_ThFunc_SetWLList), new object[] { p });
             }
             else
             {
@@ -636,13 +598,9 @@ namespace ElectricWatch
                     ListViewItem listViewItem = this.LV_WL.Items[i];
                     for (int j = 0; j < 3; j++)
                     {
-                        int flg = ((SteiBox)((ArrayList)p.wld[i])[j]).flg;
-                        if (flg != 0)
+                        if (((SteiBox)((ArrayList)p.wld[i])[j]).flg != 0)
                         {
-                            ListViewItem.ListViewSubItem listViewSubItem = listViewItem.SubItems[j + 1];
-                            int num = (int)((SteiBox)((ArrayList)p.wld[i])[j]).bp[0].p;
-                            int num2 = num;
-                            listViewSubItem.Text = num2.ToString("D");
+                            listViewItem.SubItems[j + 1].Text = ((int)((SteiBox)((ArrayList)p.wld[i])[j]).bp[0].p).ToString("D");
                         }
                     }
                 }
@@ -656,7 +614,7 @@ namespace ElectricWatch
         {
             if (base.InvokeRequired)
             {
-                base.BeginInvoke(new Form_SagData.FocusDelegate_InvThSetLamp(this.Inv_ThFunc_SetLamp), new object[] { lb });
+                base.BeginInvoke(new FocusDelegate_InvThSetLamp(this.Inv_ThFunc_SetLamp), new object[] { lb });
             }
             else
             {
@@ -666,17 +624,12 @@ namespace ElectricWatch
 
         public void FuncDestructor()
         {
-            Form1 form = null;
-            form = (Form1)base.Owner;
+            Form1 form = (Form1)base.Owner;
             if (form.read_prame_stei != null)
             {
                 //中の瞬停データの領域も解放する
                 form.read_prame_stei.SetParamDelete();
-                IDisposable disposable = form.read_prame_stei;
-                if (disposable != null)
-                {
-                    disposable.Dispose();
-                }
+                form.read_prame_stei.Dispose();
                 form.read_prame_stei = null;
             }
         }
@@ -703,36 +656,11 @@ namespace ElectricWatch
             ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(Form_SagData));
             ChartArea chartArea = new ChartArea();
             Legend legend = new Legend();
-            string[] rowA = new string[4];
-            rowA[0] = "監視レベルA";
-            rowA[1] = "0";
-            rowA[2] = "0";
-            rowA[3] = "0";
-            ListViewItem listViewItem = new ListViewItem(rowA, -1);
-            string[] rowB = new string[4];
-            rowB[0] = "監視レベルB";
-            rowB[1] = "0";
-            rowB[2] = "0";
-            rowB[3] = "0";
-            ListViewItem listViewItem2 = new ListViewItem(rowB, -1);
-            string[] rowC = new string[4];
-            rowC[0] = "監視レベルC";
-            rowC[1] = "0";
-            rowC[2] = "0";
-            rowC[3] = "0";
-            ListViewItem listViewItem3 = new ListViewItem(rowC, -1);
-            string[] rowD = new string[4];
-            rowD[0] = "監視レベルD";
-            rowD[1] = "0";
-            rowD[2] = "0";
-            rowD[3] = "0";
-            ListViewItem listViewItem4 = new ListViewItem(rowD, -1);
-            string[] rowE = new string[4];
-            rowE[0] = "監視レベルE";
-            rowE[1] = "0";
-            rowE[2] = "0";
-            rowE[3] = "0";
-            ListViewItem listViewItem5 = new ListViewItem(rowE, -1);
+            ListViewItem listViewItem = new ListViewItem(new string[] { "監視レベルA", "0", "0", "0" }, -1);
+            ListViewItem listViewItem2 = new ListViewItem(new string[] { "監視レベルB", "0", "0", "0" }, -1);
+            ListViewItem listViewItem3 = new ListViewItem(new string[] { "監視レベルC", "0", "0", "0" }, -1);
+            ListViewItem listViewItem4 = new ListViewItem(new string[] { "監視レベルD", "0", "0", "0" }, -1);
+            ListViewItem listViewItem5 = new ListViewItem(new string[] { "監視レベルE", "0", "0", "0" }, -1);
             this.button1 = new Button();
             this.BT_EwSagReadStart = new Button();
             this.sagchart = new Chart();
