@@ -282,7 +282,7 @@ namespace ElectricWatch
         {
             //送信スレッドが止まってからソケットを閉じる (閉じる時はスレッドの使う領域の解放より前)
             this.SetThreadFlg(this.th_onetarns_flg, 0);
-            if (this.ChkThreadState(this.th_onetrans, 8) == 0)
+            if (this.ChkThreadState(this.th_onetrans, System.Threading.ThreadState.Unstarted) == 0)
             {
                 this.th_onetrans.Join();
             }
@@ -524,9 +524,9 @@ namespace ElectricWatch
         /// <summary>
         /// スレッドの状態がstを含まなければ0 (スレッドがなければ1)
         /// </summary>
-        public int ChkThreadState(Thread th, int st)
+        public int ChkThreadState(Thread th, System.Threading.ThreadState st)
         {
-            if (th == null || ((int)th.ThreadState & st) != 0)
+            if (th == null || (th.ThreadState & st) != 0)
             {
                 return 1;
             }

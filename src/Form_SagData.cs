@@ -375,7 +375,7 @@ namespace ElectricWatch
         {
             Form1 form = (Form1)base.Owner;
             form.SetThreadFlg(form.th_sagdata_flg, 0);
-            if (form.ChkThreadState(form.th_sagdata, 8) == 0)
+            if (form.ChkThreadState(form.th_sagdata, System.Threading.ThreadState.Unstarted) == 0)
             {
                 form.th_sagdata.Join();
             }
